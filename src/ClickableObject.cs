@@ -1,6 +1,5 @@
 using Framework.Events;
 using UnityEngine;
-using UnityEngine.Rendering;
 
 /// <summary>
 /// Forwards mouse enter, exit and click as signals, but only while active.

@@ -1,0 +1,7 @@
+/// <summary>
+/// The behaviours of a character.
+/// </summary>
+public class CharacterBehaviour : BaseComponent
+{
+    public MutationBehaviour Mutation;
+}

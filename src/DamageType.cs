@@ -1,0 +1,7 @@
+/// <summary>
+/// What dealt a damage.
+/// </summary>
+public enum DamageType
+{
+    Normal
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Something the player selects and deselects.
+/// </summary>
+public interface ISelection
+{
+    void Select();
+
+    void DeSelect();
+}

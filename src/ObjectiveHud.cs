@@ -1,0 +1,6 @@
+/// <summary>
+/// Panel of the level's objectives.
+/// </summary>
+public class ObjectiveHud : HudPanel
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Panel of the time of day.
+/// </summary>
+public class TimeHud : HudPanel
+{
+}

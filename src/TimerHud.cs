@@ -1,0 +1,6 @@
+/// <summary>
+/// Panel of the level's timer.
+/// </summary>
+public class TimerHud : HudPanel
+{
+}

@@ -1,0 +1,7 @@
+// Stand-in for the engine's UnityEngine.CursorMode.
+namespace UnityEngine;
+
+public enum CursorMode
+{
+    Auto
+}

@@ -1,0 +1,6 @@
+// Stand-in for the engine's UnityEngine.WaitForEndOfFrame.
+namespace UnityEngine;
+
+public class WaitForEndOfFrame
+{
+}
