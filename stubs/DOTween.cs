@@ -19,8 +19,7 @@ public static class DOTween
 
     public static void KillAll()
     {
-        Tweens.ForEach(t => t.killed = true);
-        Tweens.Clear();
+        Tweens.ToList().ForEach(Kill);
     }
 
     internal static void Kill(Tween tween)

@@ -83,7 +83,7 @@ public static class Engine
     private static IEnumerable<MonoBehaviour> Scripts()
     {
         return Objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList()
-            .Where(s => s.gameObject.activeInHierarchy && !s.destroyed);
+            .Where(s => s.gameObject.activeInHierarchy);
     }
 
     private static void Send(string message)
