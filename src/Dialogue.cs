@@ -91,9 +91,12 @@ public class Dialogue : BaseComponent
 
     public void Hide()
     {
-        // Hide can run more than once (timer, death, replacement); the null checks keep later
-        // calls from failing on the dictionary.
-        currenPatroller.CurrentDialogue = null;
+        // Hide can run more than once (timer, death, replacement); the checks keep later calls
+        // from failing on the dictionary or clearing a newer bubble from the speaker.
+        if (currenPatroller.CurrentDialogue == this)
+        {
+            currenPatroller.CurrentDialogue = null;
+        }
         if (parentTransform != null && Talking.ContainsKey(parentTransform))
         {
             Talking.Remove(parentTransform);

@@ -98,6 +98,15 @@ public class HealthBar : ComponentSingleton<HealthBar>, IUiActivable
         {
             yield break;
         }
+        if (currentHealth == health)
+        {
+            // Freed now so another health can register in this frame; this one reaches the bar
+            // until the frame ends.
+            currentHealth = null;
+            yield return Wait.ForEndOfFrame;
+            health.OnHealthChanged -= UpdateBar;
+            yield break;
+        }
         yield return Wait.ForEndOfFrame;
         UnregisterHealth(health);
     }

@@ -121,7 +121,7 @@ public class IngameText : BaseComponent
     public void HideMutationText(Transform target)
     {
         mutationHide.Target = target;
-        Play(mutationHide);
+        Play(mutationHide, text.text);
     }
 
     private IngameText Play(TextParameters parameter, string str = null)

@@ -38,6 +38,7 @@ public class DialogueTest : LevelTest
         Dialogue first = Say();
         Dialogue second = Say();
         Assert.Contains("Hide", first.GetComponent<Animator>().triggers);
+        Assert.Same(second, Get<Patroller>().CurrentDialogue);
         Level.Character.Components.Health.Damage(100, DamageType.Normal);
         Level.Run(0.05f);
         Assert.Contains("Hide", second.GetComponent<Animator>().triggers);

@@ -171,6 +171,10 @@ public class HudTest : LevelTest
         health.Damage(10, DamageType.Normal);
         Level.Run(0.3f);
         Assert.Equal(90, bar.gameObject.GetComponentsInChildren<Slider>()[0].value);
+        bar.Register(health);
+        bar.Unregister(health);
+        bar.Register(other);
+        Assert.Equal(50, bar.gameObject.GetComponentsInChildren<Slider>()[0].value);
         Assert.All(new[] { "null health", "already register", "wrong reference" }, w => Assert.Contains(w, warnings.ToString()));
         bar.Hide();
         Assert.Equal("SetHidden", bar.GetComponent<Animator>().state);
