@@ -27,7 +27,7 @@ public class Dialogue : BaseComponent
 
     private Tween timer;
 
-    private Patroller currenPatroller;
+    private Patroller currentPatroller;
 
     /// <summary>
     /// At most one bubble per speaker root; cleared on every scene load so entries for destroyed
@@ -53,8 +53,8 @@ public class Dialogue : BaseComponent
 
     public void Show(Patroller patroller, Vector3 offset, Voice voice)
     {
-        currenPatroller = patroller;
-        currenPatroller.CurrentDialogue = this;
+        currentPatroller = patroller;
+        currentPatroller.CurrentDialogue = this;
         parentTransform = patroller.Root.transform;
         parentHealth = patroller.Character.Components.Health;
         // Hiding the old bubble removes its entry, so the Add below never meets a duplicate key.
@@ -93,9 +93,9 @@ public class Dialogue : BaseComponent
     {
         // Hide can run more than once (timer, death, replacement); the checks keep later calls
         // from failing on the dictionary or clearing a newer bubble from the speaker.
-        if (currenPatroller.CurrentDialogue == this)
+        if (currentPatroller.CurrentDialogue == this)
         {
-            currenPatroller.CurrentDialogue = null;
+            currentPatroller.CurrentDialogue = null;
         }
         if (parentTransform != null && Talking.ContainsKey(parentTransform))
         {
